@@ -1,0 +1,6 @@
+namespace DraveRa.Core
+{
+    public static partial class Utility
+    {
+    }
+}
