@@ -9,7 +9,7 @@
  */
 using System;
 using System.Linq;
-using Utility;
+using static DraveRa.Core.Utility;
 
 namespace DraveRa.Core.Models.Validations
 {

@@ -1,0 +1,11 @@
+namespace DraveRa.Core
+{
+    public enum SelectedMode
+    {
+        NotSet = 0,
+
+        Selected = 1,
+
+        NotSelected = 2,
+    }
+}
