@@ -349,7 +349,7 @@ namespace DraveRa.Core
                     {
                         if (split[0].Equals("UserName", StringComparison.Ordinal))
                         {
-                            var parts = split[1].Split(new char[] { System.IO.Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
+                            var parts = split[1].Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
                             if (parts.Length > 1)
                             {
                                 output.Add("Domain", parts[0]);

@@ -60,9 +60,8 @@ namespace DraveRa.Core.Models
             // The field is written before the callback and the event, so both read the new value
             // through the property getter.
             storage = value;
-            // The callback receives this instance, not the new value, even though its parameter is
-            // typed object.
-            onChanged?.Invoke(this);
+            // The callback receives the new value.
+            onChanged?.Invoke(value);
             OnPropertyChanged(propertyName);
         }
     }

@@ -328,8 +328,7 @@ namespace DraveRa.Core.Models.Validations
                 HasChanged = true;
             }
 
-            // Receives the value SetProperty passes, which is this validatable object, not the new
-            // entry.
+            // Receives the new entry that SetProperty passes.
             OnChangedEntry?.Invoke(value);
         }
     }
