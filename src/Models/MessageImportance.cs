@@ -5,10 +5,19 @@ namespace DraveRa.Core.Models
     /// </summary>
     public enum MessageImportance
     {
+        /// <summary>
+        /// The low priority.
+        /// </summary>
         Low = 0,
 
+        /// <summary>
+        /// The normal priority.
+        /// </summary>
         Normal = 1,
 
+        /// <summary>
+        /// The high priority.
+        /// </summary>
         High = 2,
     }
 }
