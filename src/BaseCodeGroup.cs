@@ -23,7 +23,7 @@ namespace DraveRa.Core
 
         protected BaseCodeGroup(string code, string label)
         {
-            Value = code?.GetHashCode() ?? 0;
+            Value = code?.Aggregate(0L, (hash, c) => unchecked(hash * 31 + c)) ?? 0;
             Code = code;
             Label = label;
         }

@@ -7,7 +7,7 @@ namespace DraveRa.Core
     public class BaseKeyGroup : BaseCodeGroup
     {
         #region Fields
-        private static readonly string keyPrefix = "YOUR_KEY_PREFIX";
+        private static readonly string keyPrefix = Environment.GetEnvironmentVariable("DRAVERA_KEY_PREFIX") ?? "YOUR_KEY_PREFIX";
         #endregion
 
         #region Constructors

@@ -128,7 +128,7 @@ namespace DraveRa.Core
 
             private static readonly Regex TAG_START = new Regex(@"<[^>]+>", RegexOptions.Multiline);
 
-            private static readonly Regex TAG_HTML = new Regex(@"<html.*?>(.*?)<\/html>", RegexOptions.Multiline);
+            private static readonly Regex TAG_HTML = new Regex(@"<html.*?>(.*?)<\/html>", RegexOptions.Multiline | RegexOptions.Singleline);
 
             private static readonly Regex TAG_A = new Regex(@"<a.*?>(.*?)((<\/a>)|$)", RegexOptions.Multiline);
 

@@ -30,7 +30,14 @@ namespace DraveRa.Core
             /// <summary>
             /// Gets a unique time based integer.
             /// </summary>
-            public static int DayKey => DateTime.Now.Hour * 10000000 + DateTime.Now.Minute * 100000 + DateTime.Now.Second * 1000 + DateTime.Now.Millisecond;
+            public static int DayKey
+            {
+                get
+                {
+                    var now = DateTime.Now;
+                    return now.Hour * 10000000 + now.Minute * 100000 + now.Second * 1000 + now.Millisecond;
+                }
+            }
 
             #endregion Properties
         }

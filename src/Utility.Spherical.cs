@@ -55,6 +55,14 @@ namespace DraveRa.Core
                 {
                     return (value * KM_IN_MI);
                 }
+                if (from == DistanceUnit.NauticalMile)
+                {
+                    return ConvertDistance(value * M_IN_NM, DistanceUnit.Meter, to, digits);
+                }
+                if (to == DistanceUnit.NauticalMile)
+                {
+                    return (ConvertDistance(value, from, DistanceUnit.Meter, digits) / M_IN_NM);
+                }
 
                 return Math.Round(value, digits);
             }
@@ -72,15 +80,15 @@ namespace DraveRa.Core
                 var distance = HaversineDistance(from, to);
                 if (unit == DistanceUnit.Kilometer)
                 {
-                    return distance / M_IN_KM;
+                    return Math.Round(distance / M_IN_KM, digits);
                 }
                 if (unit == DistanceUnit.Mile)
                 {
-                    return distance / M_IN_MI;
+                    return Math.Round(distance / M_IN_MI, digits);
                 }
                 if (unit == DistanceUnit.NauticalMile)
                 {
-                    return distance / M_IN_NM;
+                    return Math.Round(distance / M_IN_NM, digits);
                 }
 
                 return Math.Round(distance, digits);

@@ -80,7 +80,7 @@ namespace DraveRa.Core
 
                 var tokens = value.Split(new string[] { CharacterSet.SPACE.Value }, StringSplitOptions.RemoveEmptyEntries);
                 var excerpts = string.Join(CharacterSet.SPACE.Value, tokens, 0, Math.Min(words, tokens.Length));
-                var excerpt = !string.Equals(value, excerpts, StringComparison.Ordinal) ? CharacterSet.ELLIPSIS.Value : string.Empty;
+                var excerpt = tokens.Length > words ? CharacterSet.ELLIPSIS.Value : string.Empty;
 
                 return excerpts + excerpt;
             }
@@ -241,8 +241,9 @@ namespace DraveRa.Core
 
                 var uri = new Uri(url);
                 var i = uri.Host.IndexOf(CharacterSet.DOT.Value);
+                var rest = uri.GetComponents(UriComponents.Port | UriComponents.PathAndQuery | UriComponents.Fragment, UriFormat.UriEscaped);
                 return !string.IsNullOrWhiteSpace(uri.Host) && i != -1
-                    ? uri.Scheme + Uri.SchemeDelimiter + uri.Host.Replace(uri.Host.Substring(0, i), subdomain)
+                    ? uri.Scheme + Uri.SchemeDelimiter + subdomain + uri.Host.Substring(i) + (rest == "/" ? string.Empty : rest)
                     : url;
             }
 
@@ -266,6 +267,7 @@ namespace DraveRa.Core
                             && address.EndsWith(CharacterSet.DOT.Value + string.Concat(value.Skip(1)), StringComparison.OrdinalIgnoreCase))
                     : value.Contains(CharacterSet.DOT.Value)
                         ? address.EndsWith(value, StringComparison.OrdinalIgnoreCase)
+                            && (address.Length == value.Length || address[address.Length - value.Length - 1] is '@' or '.' || value[0] is '@' or '.')
                         : (address.IndexOf(value, StringComparison.OrdinalIgnoreCase) != -1);
             }
 
@@ -306,11 +308,11 @@ namespace DraveRa.Core
                     var split = email.Split(new string[] { CharacterSet.ANGLE_BRACKET_OPEN.Value, CharacterSet.ANGLE_BRACKET_CLOSE.Value }, StringSplitOptions.RemoveEmptyEntries);
                     if (split.Length > 1)
                     {
-                        output.Add(split[1], split[0]);
+                        output.TryAdd(split[1], split[0]);
                     }
                     else if (split.Length > 0)
                     {
-                        output.Add(split[0], string.Empty);
+                        output.TryAdd(split[0], string.Empty);
                     }
                 }
 

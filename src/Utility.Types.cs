@@ -109,8 +109,8 @@ namespace DraveRa.Core
                 {
                     var ename = ((EnumMemberAttribute[])type.GetField(name)
                         .GetCustomAttributes(typeof(EnumMemberAttribute), true))
-                        .Single();
-                    if (ename.Value.Equals(value, StringComparison.InvariantCultureIgnoreCase))
+                        .SingleOrDefault();
+                    if (ename?.Value != null && ename.Value.Equals(value, StringComparison.InvariantCultureIgnoreCase))
                     {
                         return (T)Enum.Parse(type, name);
                     }
@@ -138,7 +138,7 @@ namespace DraveRa.Core
                     return (T)Enum.Parse(type, enumDirectCast.ToString());
                 }
 
-                return (T?)ToEnum<T>(value, type);
+                return ToEnum<T?>(value, type);
             }
 
             #endregion Methods

@@ -141,7 +141,7 @@ namespace DraveRa.Core.Models
         {
             // Only properties registered in Subscribe are in the dictionary, so changes to any
             // other property end here.
-            if (!listeners.ContainsKey(name))
+            if (name == null || !listeners.ContainsKey(name))
             {
                 return;
             }
@@ -152,7 +152,7 @@ namespace DraveRa.Core.Models
             {
                 listener.PropertyChanged -= OnChildPropertyChanged;
                 listener.Dispose();
-                listener = null;
+                listeners[name] = null;
             }
 
             var property = type.GetProperty(name);

@@ -20,6 +20,19 @@ namespace DraveRa.Core.Tests
             Assert.True(BaseCodeGroup.Exist<ApprovalStatus>("2", "Review"));
         }
 
+        private sealed class Colour : BaseCodeGroup
+        {
+            private Colour(string code) : base(code, code) { }
+
+            public static readonly Colour Red = new Colour("red");
+        }
+
+        [Fact]
+        public void CodeLists_ValueFromACodeIsTheSameInEveryRun()
+        {
+            Assert.Same(Colour.Red, BaseCodeGroup.Lookup<Colour>(112785));
+        }
+
         [Fact]
         public void CodeLists_NumberTextIsTriedBeforeCode()
         {

@@ -31,10 +31,12 @@ namespace DraveRa.Core.Tests
             Assert.Equal(3.218688, ConvertDistance(2), 9);
             Assert.Equal(1, ConvertDistance(1852, DistanceUnit.Meter, DistanceUnit.NauticalMile), 9);
             Assert.Equal(1, ConvertDistance(1.609344, DistanceUnit.Kilometer, DistanceUnit.Mile), 9);
+            Assert.Equal(1852, ConvertDistance(1, DistanceUnit.NauticalMile, DistanceUnit.Meter), 9);
+            Assert.Equal(1, ConvertDistance(1.852, DistanceUnit.Kilometer, DistanceUnit.NauticalMile), 9);
             Assert.Equal(1.23456, ConvertDistance(1.23456, DistanceUnit.Meter, DistanceUnit.Meter));
 
             Assert.Equal(111319.491, ComputeDistanceBetween((0, 0), (0, 1)));
-            Assert.Equal(OneDegreeAtEquator / 1000, ComputeDistanceBetween((0, 0), (1, 0), DistanceUnit.Kilometer), 6);
+            Assert.Equal(OneDegreeAtEquator / 1000, ComputeDistanceBetween((0, 0), (1, 0), DistanceUnit.Kilometer, 6), 6);
 
             Assert.Equal((0, 1), ComputeOffset((0, 0), OneDegreeAtEquator, 90));
             Assert.Equal((1, 0), ComputeOffset((0, 0), OneDegreeAtEquator, 0));

@@ -41,6 +41,11 @@ namespace DraveRa.Core.Tests
             item.Entry = "x";
             Assert.Equal(new[] { "List.HasChanged", "List.Entry" }, names);
 
+            // A null name (every property changed) is relayed as an empty one.
+            names.Clear();
+            field.OnPropertyChanged(null);
+            Assert.Equal(new[] { string.Empty }, names);
+
             field.List.Remove(item);
             names.Clear();
             item.Entry = "y";
@@ -97,8 +102,11 @@ namespace DraveRa.Core.Tests
             collection.AddNewRange(new[] { "a", "e", "f" }, NotifyCollectionChangedAction.Reset);
             Assert.Equal(new[] { "a", "b", "c", "d", "f", "e" }, collection);
 
+            var names = new List<string>();
+            ((System.ComponentModel.INotifyPropertyChanged)collection).PropertyChanged += (sender, e) => names.Add(e.PropertyName);
             collection.RemoveRange(new[] { "b", "d" });
             Assert.Equal(new[] { "a", "c", "f", "e" }, collection);
+            Assert.Equal(new[] { "Count", "Item[]" }, names);
 
             collection.Replace("z");
             Assert.Equal(new[] { "z" }, collection);

@@ -36,6 +36,7 @@ namespace DraveRa.Core.Tests
             var parsed = Utility.Strings.ParseNameAddress("Ann<ann@example.com>;bob@example.org");
             Assert.Equal("Ann", parsed["ann@example.com"]);
             Assert.Equal(string.Empty, parsed["bob@example.org"]);
+            Assert.Equal("Ann", Assert.Single(Utility.Strings.ParseNameAddress("Ann<ann@example.com>;ann@example.com")).Value);
 
             Assert.True(Utility.Strings.IsDomainInList("ann@mail.example.com", "example.org;example.com"));
             Assert.False(Utility.Strings.IsDomainInList("ann@example.net", "example.org,example.com"));
@@ -46,6 +47,7 @@ namespace DraveRa.Core.Tests
         {
             // A domain with a dot must end the address; a bare name may stand anywhere in it.
             Assert.False(Utility.Strings.IsDomainInAddress("ann@example.com.evil.org", "example.com"));
+            Assert.False(Utility.Strings.IsDomainInAddress("ann@badexample.com", "example.com"));
             Assert.True(Utility.Strings.IsDomainInAddress("ann@example.net", "example"));
             // A trusted value is the whole address, or its first letter and its domain.
             Assert.True(Utility.Strings.IsDomainInAddress("ANN@example.com", "ann@example.com", true));
@@ -75,6 +77,7 @@ namespace DraveRa.Core.Tests
         {
             const string complete = "<html><body>Hi</body></html>";
             Assert.Equal(complete, Utility.Html.FormatDocument(complete, "Arial", null, 12));
+            Assert.Equal("<html>\n<body>Hi</body>\n</html>", Utility.Html.FormatDocument("<html>\n<body>Hi</body>\n</html>", "Arial", null, 12));
 
             var content = Utility.Html.FormatDocument("<p>See <a href=\"x\">this</a></p>", "Arial", null, 12);
             Assert.EndsWith("<body><p>See this</p></body></html>", content);
@@ -132,7 +135,8 @@ namespace DraveRa.Core.Tests
             Assert.Equal(("a b", "c"), Utility.Strings.SplitHalf("a b c", 2));
             Assert.Equal((string.Empty, "a"), Utility.Strings.SplitHalf("a", 1, " ", true));
             Assert.Equal((string.Empty, "a b"), Utility.Strings.SplitHalf("a b", 3));
-            Assert.Equal("https://api.example.com", Utility.Strings.ReplaceSubdomain("https://www.example.com/path", "api"));
+            Assert.Equal("https://api.example.com", Utility.Strings.ReplaceSubdomain("https://www.example.com", "api"));
+            Assert.Equal("https://api.www.example.com:8080/path?q=1", Utility.Strings.ReplaceSubdomain("https://www.www.example.com:8080/path?q=1", "api"));
             Assert.Equal(string.Empty, Utility.Strings.ReplaceSubdomain("https://www.example.com", null));
             Assert.Equal(new[] { "a", "b", "c" }, Utility.Strings.ParseList(" a; b,a |c"));
             Assert.Empty(Utility.Strings.ParseList(null));

@@ -20,6 +20,8 @@ namespace DraveRa.Core.Tests
 
             [EnumMember(Value = "dark-red")]
             DarkRed = 2,
+
+            Blue = 3,
         }
 
         private class RecordingErrorHandler : IErrorHandler
