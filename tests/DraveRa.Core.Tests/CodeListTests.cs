@@ -18,6 +18,8 @@ namespace DraveRa.Core.Tests
             Assert.Same(NotificationService.Apns, BaseCodeGroup.Lookup<NotificationService>("APNS"));
             Assert.Same(MeasureTrends.Yearly.Group2, BaseCodeGroup.Lookup<MeasureTrends.Yearly>(DateTime.UtcNow.Year - 1));
             Assert.True(BaseCodeGroup.Exist<ApprovalStatus>("2", "Review"));
+            // A group built from a code has the same Value in every run.
+            Assert.Same(Colour.Red, BaseCodeGroup.Lookup<Colour>(112785));
         }
 
         private sealed class Colour : BaseCodeGroup
@@ -25,12 +27,6 @@ namespace DraveRa.Core.Tests
             private Colour(string code) : base(code, code) { }
 
             public static readonly Colour Red = new Colour("red");
-        }
-
-        [Fact]
-        public void CodeLists_ValueFromACodeIsTheSameInEveryRun()
-        {
-            Assert.Same(Colour.Red, BaseCodeGroup.Lookup<Colour>(112785));
         }
 
         [Fact]
