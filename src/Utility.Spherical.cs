@@ -138,16 +138,16 @@ namespace DraveRa.Core
                 var x = 0d;
                 var y = 0d;
                 var s = 0.0;
-                for (int point = 0, j = pathCount - 1; point < pathCount; point++)
+                for (int i = 0, j = pathCount - 1; i < pathCount; i++)
                 {
-                    var (lat, lng) = path.ElementAt(point);
+                    var (lat, lng) = path.ElementAt(i);
                     var (latj, lngj) = path.ElementAt(j);
                     s = (lng * latj) - (lngj * lat);
 
                     signedArea += s;
                     x += (lat + latj) * s;
                     y += (lng + lngj) * s;
-                    j = point;
+                    j = i;
                 }
 
                 s = signedArea * 3;
@@ -252,38 +252,35 @@ namespace DraveRa.Core
             /// <returns>An array of points.</returns>
             public static IEnumerable<(double lat, double lng)> QuadraticCurve((double lat, double lng) from, (double lat, double lng) to, double factor = 3.5, int segments = 64, byte digits = 4)
             {
-                (double lat, double lon) origin = from;
-                (double lat, double lon) target = to;
-
-                double x = origin.lat;
-                double y = origin.lon;
-                double d = target.lat;
-                double o = target.lon;
+                double fromLat = from.lat;
+                double fromLng = from.lng;
+                double toLat = to.lat;
+                double toLng = to.lng;
                 var output = new List<(double, double)>();
 
                 for (int i = 0; i <= segments; i++)
                 {
                     var t = (double)i / segments;
-                    var e = (o - y) / factor;
-                    var a = e / 2.0;
-                    var n = e * t - e;
-                    var u = (d - x) * t + x;
-                    var s = (o - y) * t + y;
-                    u -= (Math.Pow(n + a, 2) - Math.Pow(a, 2));
+                    var span = (toLng - fromLng) / factor;
+                    var halfSpan = span / 2.0;
+                    var offset = span * t - span;
+                    var lat = (toLat - fromLat) * t + fromLat;
+                    var lng = (toLng - fromLng) * t + fromLng;
+                    lat -= (Math.Pow(offset + halfSpan, 2) - Math.Pow(halfSpan, 2));
 
-                    e = (d - x) / factor;
-                    a = e / 2.0;
+                    span = (toLat - fromLat) / factor;
+                    halfSpan = span / 2.0;
 
-                    var m = Math.Pow(a, 2) - Math.Pow(e * t - e + a, 2);
-                    if (y < o)
+                    var bulge = Math.Pow(halfSpan, 2) - Math.Pow(span * t - span + halfSpan, 2);
+                    if (fromLng < toLng)
                     {
-                        s += m;
+                        lng += bulge;
                     }
                     else
                     {
-                        s -= m;
+                        lng -= bulge;
                     }
-                    output.Add((Math.Round(u, digits), Math.Round(s, digits)));
+                    output.Add((Math.Round(lat, digits), Math.Round(lng, digits)));
                 }
 
                 return output.ToArray();
@@ -364,10 +361,10 @@ namespace DraveRa.Core
             {
                 var lat1 = Deg2Rad(from.lat);
                 var lat2 = Deg2Rad(to.lat);
-                var flat = lat2 - lat1;
-                var flon = Deg2Rad(to.lng) - Deg2Rad(from.lng);
+                var deltaLat = lat2 - lat1;
+                var deltaLng = Deg2Rad(to.lng) - Deg2Rad(from.lng);
 
-                var c = Math.Pow(Math.Sin(flat / 2.0), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(flon / 2.0), 2);
+                var c = Math.Pow(Math.Sin(deltaLat / 2.0), 2) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(deltaLng / 2.0), 2);
                 return 2 * Math.Atan2(Math.Sqrt(c), Math.Sqrt(1 - c));
             }
 
@@ -379,14 +376,13 @@ namespace DraveRa.Core
             /// <returns>The area of the polar triangle.</returns>
             private static double PolarTriangleArea((double lat, double lng) from, (double lat, double lng) to)
             {
-                var tan1 = (Math.PI / 2.0) - Deg2Rad(from.lat);
-                var tan2 = (Math.PI / 2.0) - Deg2Rad(to.lat);
+                var colat1 = (Math.PI / 2.0) - Deg2Rad(from.lat);
+                var colat2 = (Math.PI / 2.0) - Deg2Rad(to.lat);
 
-                var va1 = Math.Tan(tan1 / 2.0) * Math.Tan(tan2 / 2.0);
-                var vdeg = Deg2Rad(from.lng) - Deg2Rad(to.lng);
+                var tanProduct = Math.Tan(colat1 / 2.0) * Math.Tan(colat2 / 2.0);
+                var deltaLng = Deg2Rad(from.lng) - Deg2Rad(to.lng);
 
-                var vrad = 2 * Math.Atan2(va1 * Math.Sin(vdeg), 1 + (va1 * Math.Cos(vdeg)));
-                return vrad;
+                return 2 * Math.Atan2(tanProduct * Math.Sin(deltaLng), 1 + (tanProduct * Math.Cos(deltaLng)));
             }
 
             /// <summary>
