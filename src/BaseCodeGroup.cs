@@ -45,7 +45,7 @@ namespace DraveRa.Core
 
         public static T Lookup<T>(string value, T defaultValue = null) where T : BaseCodeGroup
         {
-            return long.TryParse(value, System.Globalization.NumberStyles.Integer, CultureInfo.CurrentCulture, out var parsedValue) ? Lookup(parsedValue, defaultValue) : GetEnumValues<T>().FirstOrDefault(v => v.Code.Equals(value, StringComparison.OrdinalIgnoreCase)) ?? defaultValue;
+            return long.TryParse(value, NumberStyles.Integer, CultureInfo.CurrentCulture, out var parsedValue) ? Lookup(parsedValue, defaultValue) : GetEnumValues<T>().FirstOrDefault(v => v.Code.Equals(value, StringComparison.OrdinalIgnoreCase)) ?? defaultValue;
         }
 
         public static T Lookup<T>(long value, T defaultValue = null) where T : BaseCodeGroup

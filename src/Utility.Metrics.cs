@@ -48,7 +48,7 @@ namespace DraveRa.Core
             /// <returns>The unit label.</returns>
             public static string GetUnitLabel(long? unit)
             {
-                return (ScoreUnit)(int)(unit ?? 0) switch
+                return (ScoreUnit)(unit ?? 0) switch
                 {
                     ScoreUnit.Percentile => string.Empty,
                     ScoreUnit.Percent => "%",

@@ -104,14 +104,12 @@ namespace DraveRa.Core
 
                 var whoString = string.IsNullOrEmpty(who) ? (prefix ?? string.Empty) : (prefix == null ? who : string.Format(formatProvider, whoFormat, prefix, who));
 
-                var whenString = whoString;
-
-                if (whenString == null || when == null || when.Value.Equals(default(DateTimeOffset)))
+                if (whoString == null || when == null || when.Value.Equals(default(DateTimeOffset)))
                 {
-                    return whenString;
+                    return whoString;
                 }
 
-                return string.Format(formatProvider, whenFormat, whenString, when.Value.DateTime);
+                return string.Format(formatProvider, whenFormat, whoString, when.Value.DateTime);
             }
 
             /// <summary>

@@ -62,8 +62,7 @@ namespace DraveRa.Core
             {
                 while ((type != null) && (type != typeof(object)))
                 {
-                    var isMatchedType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type) == genericType;
-                    if (isMatchedType)
+                    if ((type.IsGenericType ? type.GetGenericTypeDefinition() : type) == genericType)
                     {
                         return true;
                     }
@@ -84,8 +83,7 @@ namespace DraveRa.Core
                 var type = instance.GetType();
                 while ((type != null) && (type != typeof(object)))
                 {
-                    var isMatchedType = (type.IsGenericType ? type.GetGenericTypeDefinition() : type) == genericType;
-                    if (isMatchedType)
+                    if ((type.IsGenericType ? type.GetGenericTypeDefinition() : type) == genericType)
                     {
                         return true;
                     }

@@ -44,7 +44,7 @@ namespace DraveRa.Core.Models.Validations
         {
             // For any T other than DateTime or DateTime?, the cast gives null and the check
             // passes.
-            var date = (object) value as DateTime?;
+            var date = value as DateTime?;
             if (!date.HasValue || date.Value == default(DateTime))
             {
                 return true;

@@ -44,10 +44,6 @@ namespace DraveRa.Core.Models.Validations
         /// <returns><c>true</c> if valid; otherwise, <c>false</c>.</returns>
         public bool Check(T value)
         {
-            // For int this rejects 0, and for bool it rejects false, so a zero or false entry can
-            // never satisfy the rule.
-            var result = !EqualityComparer<T>.Default.Equals(value, default(T));
-
             if (typeof(T) == typeof(string))
             {
                 // For strings this replaces the default check: null, empty and whitespace such as
@@ -55,7 +51,9 @@ namespace DraveRa.Core.Models.Validations
                 return !string.IsNullOrWhiteSpace(value as string);
             }
 
-            return result;
+            // For int this rejects 0, and for bool it rejects false, so a zero or false entry can
+            // never satisfy the rule.
+            return !EqualityComparer<T>.Default.Equals(value, default(T));
         }
     }
 }
